@@ -56,22 +56,21 @@ internal sealed class _SmallBasicProgram
             addition();
         }
         
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(selection == (Microsoft.SmallBasic.Library.Primitive)2))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(selection == (Microsoft.SmallBasic.Library.Primitive)2))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             subtraction();
         }
         
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(selection == (Microsoft.SmallBasic.Library.Primitive)3))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(selection == (Microsoft.SmallBasic.Library.Primitive)3))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             multiplication();
         }
         
-        // The four tests are independent rather than chained; this is harmless because selection
-        // is not changed by the called methods before these checks finish, and a start-over from
-        // inside a branch calls intro afresh.
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(selection == (Microsoft.SmallBasic.Library.Primitive)4))
+        // The tests are chained, so a frame resumed after a start-over round does not test again
+        // the selection that the nested round overwrote.
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(selection == (Microsoft.SmallBasic.Library.Primitive)4))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             division();
@@ -129,7 +128,7 @@ internal sealed class _SmallBasicProgram
         // Any answer other than "y" or "n" matches neither test, so the method returns without a
         // goodbye and control falls back to the caller; at the outermost level the window then
         // pauses and the program ends.
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             end();
@@ -163,7 +162,7 @@ internal sealed class _SmallBasicProgram
             intro();
         }
         
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             end();
@@ -197,7 +196,7 @@ internal sealed class _SmallBasicProgram
             intro();
         }
         
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             end();
@@ -281,7 +280,7 @@ internal sealed class _SmallBasicProgram
             intro();
         }
         
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             end();

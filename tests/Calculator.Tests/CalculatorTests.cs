@@ -65,4 +65,16 @@ public class CalculatorTests
         Assert.Contains("Your new number is 4.", output);
         Assert.DoesNotContain(Goodbye, output);
     }
+
+    [Fact]
+    public void StartingOverThenNoSaysGoodbyeOnceAndEnds()
+    {
+        string output = Run("1", "2", "3", "y", "4", "9", "3", "n");
+        int sum = output.IndexOf("Your new number is 5.");
+        Assert.True(sum >= 0, output);
+        Assert.True(output.IndexOf("Your new number is 3.") > sum, output);
+        // Split gives one part more than there are occurrences.
+        Assert.Equal(2, output.Split(Goodbye).Length);
+        Assert.Equal(2, output.Split("You have chosen division.").Length);
+    }
 }
