@@ -76,5 +76,7 @@ public class CalculatorTests
         // Split gives one part more than there are occurrences.
         Assert.Equal(2, output.Split(Goodbye).Length);
         Assert.Equal(2, output.Split("You have chosen division.").Length);
+        // A division round resumed after the nested one must not say goodbye again either.
+        Assert.Equal(2, Run("4", "9", "3", "y", "1", "2", "3", "n").Split(Goodbye).Length);
     }
 }
