@@ -9,9 +9,9 @@ internal sealed class _SmallBasicProgram
     private static Microsoft.SmallBasic.Library.Primitive num2add;
     private static Microsoft.SmallBasic.Library.Primitive num3add;
     /// <summary>
-    /// This one field holds the start-over answer for all four operations, not only addition.
+    /// This one field holds the start-over answer for all four operations.
     /// </summary>
-    private static Microsoft.SmallBasic.Library.Primitive addsel;
+    private static Microsoft.SmallBasic.Library.Primitive startoveranswer;
     private static Microsoft.SmallBasic.Library.Primitive num1sub;
     private static Microsoft.SmallBasic.Library.Primitive num2sub;
     private static Microsoft.SmallBasic.Library.Primitive num3sub;
@@ -116,8 +116,8 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Would you like to start over? y/n");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
         // Read returns the whole entered line, so the answer must be exactly "y" or "n" to match.
-        addsel = Microsoft.SmallBasic.Library.TextWindow.Read();
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"y"))
+        startoveranswer = Microsoft.SmallBasic.Library.TextWindow.Read();
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(startoveranswer == (Microsoft.SmallBasic.Library.Primitive)"y"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             // Starting over calls intro again from inside this method, so every round adds frames
@@ -128,7 +128,7 @@ internal sealed class _SmallBasicProgram
         // Any answer other than "y" or "n" matches neither test, so the method returns without a
         // goodbye and control falls back to the caller; at the outermost level the window then
         // pauses and the program ends.
-        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(startoveranswer == (Microsoft.SmallBasic.Library.Primitive)"n"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             end();
@@ -155,14 +155,14 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Would you like to start over? y/n");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
-        addsel = Microsoft.SmallBasic.Library.TextWindow.Read();
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"y"))
+        startoveranswer = Microsoft.SmallBasic.Library.TextWindow.Read();
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(startoveranswer == (Microsoft.SmallBasic.Library.Primitive)"y"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             intro();
         }
         
-        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(startoveranswer == (Microsoft.SmallBasic.Library.Primitive)"n"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             end();
@@ -189,14 +189,14 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Would you like to start over? y/n");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
-        addsel = Microsoft.SmallBasic.Library.TextWindow.Read();
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"y"))
+        startoveranswer = Microsoft.SmallBasic.Library.TextWindow.Read();
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(startoveranswer == (Microsoft.SmallBasic.Library.Primitive)"y"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             intro();
         }
         
-        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(startoveranswer == (Microsoft.SmallBasic.Library.Primitive)"n"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             end();
@@ -273,14 +273,14 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Would you like to start over? y/n");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
-        addsel = Microsoft.SmallBasic.Library.TextWindow.Read();
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"y"))
+        startoveranswer = Microsoft.SmallBasic.Library.TextWindow.Read();
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(startoveranswer == (Microsoft.SmallBasic.Library.Primitive)"y"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             intro();
         }
         
-        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(addsel == (Microsoft.SmallBasic.Library.Primitive)"n"))
+        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(startoveranswer == (Microsoft.SmallBasic.Library.Primitive)"n"))
         {
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             end();
